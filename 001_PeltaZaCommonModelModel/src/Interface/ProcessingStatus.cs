@@ -1,0 +1,13 @@
+namespace PeltaZa.Common.Model.Model.Interface
+{
+    /// <summary>
+    /// Default New is value zero, so an unset status reads as New.
+    /// </summary>
+    public enum ProcessingStatus
+    {
+        New,
+        InProcess,
+        Error,
+        Ready
+    }
+}

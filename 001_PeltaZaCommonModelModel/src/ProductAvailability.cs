@@ -1,0 +1,18 @@
+#if NETSTANDARD
+#endif
+
+namespace PeltaZa.Common.Model.Model
+{
+    public enum ProductAvailability
+    {
+        /// <summary>
+        /// Draft
+        /// </summary>
+        Draft,
+
+        /// <summary>
+        /// Publication to the public
+        /// </summary>
+        Published
+    }
+}
