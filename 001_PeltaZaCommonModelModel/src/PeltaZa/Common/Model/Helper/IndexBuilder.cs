@@ -44,7 +44,9 @@ namespace PeltaZa.Common.Model.Helper {
         /// object, x =&gt; new { x.A, x.B }, giving ["A", "B"] in declaration order.
         /// </summary>
         public List<string> GetPropNames<T1, T2>(Expression<Func<T1, T2>> expression) {
-            if (expression.Body is MemberExpression memberExp) return new List<string> {memberExp.Member.Name};
+            // A value-type property boxed to object arrives as a Convert around the member access.
+            var body = expression.Body is UnaryExpression { NodeType: ExpressionType.Convert } convert ? convert.Operand : expression.Body;
+            if (body is MemberExpression memberExp) return new List<string> {memberExp.Member.Name};
 
             if (expression.Body is NewExpression newExp) {
                 List<string> names = new List<string>(newExp.Arguments.Count);
@@ -60,8 +62,7 @@ namespace PeltaZa.Common.Model.Helper {
                 return names;
             }
 
-            // Also reached when a value-type property is boxed to object, because the body is then
-            // a Convert expression rather than a MemberExpression.
+            // Reached for any other body, such as a method call or arithmetic.
             throw new ArgumentException();
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using PeltaZa.Common.Model.Model.Interface;
 
 namespace PeltaZa.Common.Model.MicroService {
     public class MailQueue : IBaseMicroService {
@@ -17,7 +18,7 @@ namespace PeltaZa.Common.Model.MicroService {
         public int StatusProvider { get; set; }
         public string StatusProviderText { get; set; }
 
-        public StatusSendingMail StatusMail { get; set; }
+        public SendingStatus StatusMail { get; set; }
         public string ProcessingError { get; set; }
         public string ProviderApiKey { get; set; }
 
@@ -27,8 +28,8 @@ namespace PeltaZa.Common.Model.MicroService {
         /// </summary>
         public void SetError(string msg) {
             ProcessingError = msg;
-            StatusMail      = StatusSendingMail.Error;
-            StatusText      = StatusSendingMail.Error.ToString();
+            StatusMail      = SendingStatus.Error;
+            StatusText      = SendingStatus.Error.ToString();
         }
     }
 }
