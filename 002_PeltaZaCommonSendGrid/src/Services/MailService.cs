@@ -16,6 +16,7 @@ using PeltaZa.Common.SendGrid.Services.Model;
 using Newtonsoft.Json;
 using SendGrid;
 using SendGrid.Helpers.Mail;
+using EmailAddress = SendGrid.Helpers.Mail.EmailAddress;
 
 namespace PeltaZa.Common.SendGrid.Services
 {
@@ -80,7 +81,7 @@ namespace PeltaZa.Common.SendGrid.Services
                             if (string.IsNullOrEmpty(attachment.ContentId))
                                 await msg.AddAttachmentAsync(attachment.Path, demoFile);
                             else
-                                await msg.AddAttachmentAsync(attachment.Path, demoFile, disposition: "inline", contentId: attachment.ContentId);
+                                await msg.AddAttachmentAsync(attachment.Path, demoFile, disposition: "inline", content_id: attachment.ContentId);
                         }
                     }
                     catch (Exception e)
@@ -146,7 +147,7 @@ namespace PeltaZa.Common.SendGrid.Services
                 {
                     try
                     {
-                        var url = attachment.UrlType == UrlType.ShortUrl ? await UriHelper.GetRedirectedUrl(attachment.Url) : attachment.Url; 
+                        var url = attachment.UrlType == UrlType.Redirection ? await UriHelper.GetRedirectedUrl(attachment.Url) : attachment.Url; 
                         if (!string.IsNullOrEmpty(url))
                         {
                             var httpResult = await Client.GetAsync(url);
@@ -155,7 +156,7 @@ namespace PeltaZa.Common.SendGrid.Services
                                 await using var stream = await httpResult.Content.ReadAsStreamAsync();
                                 
                                 if (attachment.AttachmentType == AttachmentType.Inline)
-                                    await msg.AddAttachmentAsync(attachment.FileName, stream, disposition: "inline", contentId: attachment.ContentId);
+                                    await msg.AddAttachmentAsync(attachment.FileName, stream, disposition: "inline", content_id: attachment.ContentId);
                                 else
                                     await msg.AddAttachmentAsync(attachment.FileName, stream);
                             }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using PeltaZa.Common.Model.Model;
 using PeltaZa.Common.Model.Model.Interface;
 
 namespace PeltaZa.Common.SendGrid.Model.Mail
@@ -59,5 +60,14 @@ namespace PeltaZa.Common.SendGrid.Model.Mail
         public List<EmailAttachmentCommon> Attachments { get; set; }
 
         #endregion
+
+        /// <summary>
+        /// A mail record sent through SendGrid has no relations, indexes or translated fields.
+        /// </summary>
+        public Dictionary<Type, List<Relation>> GetRelations() => new Dictionary<Type, List<Relation>>();
+
+        public List<EFIndex> GetIndexes() => new List<EFIndex>();
+
+        public List<TranslatedField> GetTranslatedFields() => new List<TranslatedField>();
     }
 }

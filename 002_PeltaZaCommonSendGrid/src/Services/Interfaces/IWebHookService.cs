@@ -17,14 +17,14 @@ namespace PeltaZa.Common.SendGrid.Services.Interfaces
         /// </summary>
         /// <param name="webHook"></param>
         /// <returns></returns>
-        Task<SendGridResult<Model.WebHook.WebHook>> UpdateAsync(Model.WebHook.WebHook webHook);
+        Task<SendGridResult<WebHook>> UpdateAsync(WebHook webHook);
 
         /// <summary>
         /// Use this endpoint to retrieve your current event webhook settings.
         /// Webhook: https://api.sendgrid.com/v3/user/webhooks/event/settings: https://catalog.pstmn.io/documentation/2440486/sendgrid-v3-api-39142f57-b35e-4b66-92ec-802cf74b7dfa/reference/724132a7-9074-473b-86cd-2158054f16e7
         /// </summary>
         /// <returns></returns>
-        Task<SendGridResult<Model.WebHook.WebHook>> GetAsync();
+        Task<SendGridResult<WebHook>> GetAsync();
 
         /// <summary>
         /// Use this endpoint to enable the event webhook on your account.

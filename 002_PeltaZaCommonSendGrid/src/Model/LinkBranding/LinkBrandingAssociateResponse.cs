@@ -1,0 +1,9 @@
+namespace PeltaZa.Common.SendGrid.Model.LinkBranding
+{
+    /// <summary>
+    /// The same branded link object the creation answers.
+    /// </summary>
+    public class LinkBrandingAssociateResponse : LinkBrandingCreateResponse
+    {
+    }
+}
