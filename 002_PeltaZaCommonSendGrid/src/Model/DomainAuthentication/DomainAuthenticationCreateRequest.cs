@@ -28,8 +28,5 @@ namespace PeltaZa.Common.SendGrid.Model.DomainAuthentication
 
         [JsonProperty("automatic_security")]
         public bool IsAutomaticSecurity { get; set; }
-
-        [JsonProperty("custom_dkim_selector")]
-        public string CustomDkimSelector { get; set; }
     }
 }
