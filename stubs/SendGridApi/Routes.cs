@@ -223,7 +223,7 @@ public static class Routes
                 && ((b.IsLink && b.Id == ((int?)body?["link_id"] ?? 0)) || (!b.IsLink && b.Id == ((int?)body?["domain_id"] ?? 0))))
                 .SelectMany(b => b.Dns.Select(r => $"{r.Value["type"]} {r.Value["host"]} {r.Value["data"]}")).ToList();
             if (string.IsNullOrEmpty(email) || !email.Contains('@')) return Error(400, "a valid email is required", "email");
-            if (records.Count == 0) return Error(400, "neither the domain nor the link was found", "domain_id");
+            if (records.Count == 0) return Error(400, "domain or link not found", "domain_id");
             state.WriteMail(new JsonObject
             {
                 ["from"] = new JsonObject { ["email"] = "dns@sendgrid.net" },

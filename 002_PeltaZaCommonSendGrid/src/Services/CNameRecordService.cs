@@ -14,13 +14,13 @@ namespace PeltaZa.Common.SendGrid.Services
         }
 
         /// <summary>
-        /// Always reports true; the post's own result is discarded, so a rejected request does not
-        /// show up here.
+        /// Reports true once the records are sent; a rejected request comes back failed with the
+        /// reply's message.
         /// </summary>
         public async Task<SendGridResult<bool>> CreateAsync(CNameRecordRequest request)
         {
-            await PostAsync<dynamic>(EndPoint, request);
-            return new SendGridResult<bool>(true);
+            var result = await PostAsync<dynamic>(EndPoint, request);
+            return result.IsSuccess ? new SendGridResult<bool>(true) : new SendGridResult<bool>(false, result.Message);
         }
     }
 }

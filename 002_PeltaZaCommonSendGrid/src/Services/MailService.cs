@@ -76,7 +76,7 @@ namespace PeltaZa.Common.SendGrid.Services
                 {
                     try
                     {
-                        using (FileStream demoFile = File.OpenRead($"{data.AttachmentPath}\\{attachment.Path}"))
+                        using (FileStream demoFile = File.OpenRead(Path.Combine(data.AttachmentPath, attachment.Path)))
                         {
                             if (string.IsNullOrEmpty(attachment.ContentId))
                                 await msg.AddAttachmentAsync(attachment.Path, demoFile);
@@ -182,7 +182,7 @@ namespace PeltaZa.Common.SendGrid.Services
         private static async Task<SendGridResult<Response>> SendMessageAsync(SendGridMessage msg, string apiKey = "")
         {
             apiKey = !string.IsNullOrEmpty(apiKey) ? apiKey : SendGridSettings.ApiKey;
-            var client = new SendGridClient(apiKey);
+            var client = new SendGridClient(apiKey, SendGridSettings.Host, null, SendGridSettings.Version);
             var response = await client.SendEmailAsync(msg);
             
             if (response.IsSuccessStatusCode)

@@ -39,13 +39,15 @@ namespace PeltaZa.Common.SendGrid.Services
         public async Task<SendGridResult<string>> EnableAsync()
         {
             var url = EndPoint + "/event/settings";
-            return await PatchAsync<string>(url, null, new WebHookStatus(true));
+            await PatchAsync<WebHook>(url, null, new WebHookStatus(true));
+            return new SendGridResult<string>();
         }
 
         public async Task<SendGridResult<string>> DisableAsync()
         {
             var url = EndPoint + "/event/settings";
-            return await PatchAsync<string>(url, null, new WebHookStatus(false));
+            await PatchAsync<WebHook>(url, null, new WebHookStatus(false));
+            return new SendGridResult<string>();
         }
 
         /// <summary>
@@ -65,7 +67,7 @@ namespace PeltaZa.Common.SendGrid.Services
 
         public async Task<SendGridResult<List<WebHookParseStatistic>>> GetParseStatisticsAsync()
         {
-            var url = EndPoint + "/event/parse/settings";
+            var url = EndPoint + "/parse/stats";
             return await GetAsync<List<WebHookParseStatistic>>(url);
         }
     }

@@ -24,13 +24,4 @@ namespace PeltaZa.Tests.SendGrid
             Assert.Same(manager.Mail, manager.Mail);
         }
     }
-
-    /// <summary>
-    /// SendGridSettings is static: the tests that create a manager or change it run one at a time.
-    /// </summary>
-    [CollectionDefinition(Name, DisableParallelization = true)]
-    public class SendGridCollection
-    {
-        public const string Name = "SendGrid";
-    }
 }

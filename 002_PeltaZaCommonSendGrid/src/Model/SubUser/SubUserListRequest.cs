@@ -3,7 +3,7 @@ using System;
 namespace PeltaZa.Common.SendGrid.Model.SubUser
 {
     /// <summary>
-    /// Paging and name filter, written straight into the query string.
+    /// Paging and name filter for the query string.
     /// </summary>
     public class SubUserListRequest : Services.Interfaces.IQueryUrlParameter
     {
@@ -13,11 +13,11 @@ namespace PeltaZa.Common.SendGrid.Model.SubUser
 
         /// <summary>
         /// Example: name "abc", limit 1, offset 0 gives "?username=abc&amp;limit=1&amp;offset=0";
-        /// values are not URL-encoded.
+        /// the name is URL-encoded.
         /// </summary>
         public string ToQueryString()
         {
-            return String.Format("?username={0}&limit={1}&offset={2}", UserName, Limit, Offset);
+            return String.Format("?username={0}&limit={1}&offset={2}", Uri.EscapeDataString(UserName ?? ""), Limit, Offset);
         }
     }
 }

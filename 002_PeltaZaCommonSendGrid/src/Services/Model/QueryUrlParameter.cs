@@ -13,11 +13,11 @@ namespace PeltaZa.Common.SendGrid.Services.Model
         }
 
         /// <summary>
-        /// Returns the path unchanged, with no leading "?" or encoding.
+        /// Returns the path as one segment after a "/", e.g. "42" gives "/42"; no "?" or encoding.
         /// </summary>
         public string ToQueryString()
         {
-            return Path;
+            return "/" + Path;
         }
     }
 }
