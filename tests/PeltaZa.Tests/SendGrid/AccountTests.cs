@@ -48,7 +48,8 @@ namespace PeltaZa.Tests.SendGrid
         [Fact]
         public async Task SubUsersAreManagedByName()
         {
-            var subUsers = standIn.NewManager().SubUser;
+            var manager = standIn.NewManager();
+            var subUsers = manager.SubUser;
             foreach (var name in new[] { "team+eu", "team-us" })
                 Assert.Equal(name, (await subUsers.CreateAsync(new SubUserCreateRequest { UserName = name, Email = "eu@example.com", Password = "pw" })).Data.UserName);
 
@@ -63,6 +64,12 @@ namespace PeltaZa.Tests.SendGrid
             var duplicate = await subUsers.CreateAsync(new SubUserCreateRequest { UserName = "team-us", Email = "us@example.com", Password = "pw" });
             Assert.False(duplicate.IsSuccess);
             Assert.Contains("username exists", duplicate.Message);
+
+            SendGridSettings.OnBehalfOf = "team+eu";
+            var subUserKey = (await manager.ApiKeyService.CreateAsync(new ApiKeyCreateRequest { Name = "eu" })).Data.ApiKeyId;
+            Assert.Single((await manager.ApiKeyService.GetAllAsync(new ApiKeyListRequest())).Data.Result);
+            SendGridSettings.OnBehalfOf = null;
+            Assert.DoesNotContain((await manager.ApiKeyService.GetAllAsync(new ApiKeyListRequest())).Data.Result, k => k.ApiKeyId == subUserKey);
 
             await subUsers.DeleteAsync("team+eu");
             await subUsers.DeleteAsync("team-us");
