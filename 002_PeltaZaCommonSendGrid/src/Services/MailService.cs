@@ -160,6 +160,10 @@ namespace PeltaZa.Common.SendGrid.Services
                                 else
                                     await msg.AddAttachmentAsync(attachment.FileName, stream);
                             }
+                            else
+                            {
+                                throw new Exception($"Attachment not downloaded ({httpResult?.StatusCode}): {url}");
+                            }
                         }
                         else
                         {

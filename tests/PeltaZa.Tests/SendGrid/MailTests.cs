@@ -101,6 +101,10 @@ namespace PeltaZa.Tests.SendGrid
             var refused = await mail.SendAsync(email, tracking, "never-issued");
             Assert.False(refused.IsSuccess);
             Assert.Contains("authorization required", refused.Message);
+
+            files.Answers["/files/gone.txt"] = response => response.StatusCode = 404;
+            email.Attachments.Add(new EmailAttachmentCommon { FileName = "gone.txt", Url = files.Url + "files/gone.txt" });
+            await Assert.ThrowsAsync<Exception>(() => mail.SendAsync(email, tracking));
         }
 
         [Fact]
