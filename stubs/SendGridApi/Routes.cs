@@ -323,7 +323,7 @@ public static class Routes
                 return Error(400, url + " does not answer", "url");
             }
         });
-        api.MapGet("user/webhooks/event/parse/settings", () => Json(state.ParseSettings));
+        api.MapGet("user/webhooks/parse/settings", () => Json(state.ParseSettings));
         api.MapGet("user/webhooks/parse/stats", () =>
         {
             var hosts = state.ParseSettings.Select(s => ((string)s["hostname"]).ToLowerInvariant()).ToHashSet();

@@ -61,7 +61,7 @@ namespace PeltaZa.Common.SendGrid.Services
 
         public async Task<SendGridResult<List<WebHookParseSetting>>> GetParseSettingsAsync()
         {
-            var url = EndPoint + "/event/parse/settings";
+            var url = EndPoint + "/parse/settings";
             return await GetAsync<List<WebHookParseSetting>>(url);
         }
 
