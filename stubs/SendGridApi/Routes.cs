@@ -1,4 +1,4 @@
-// Stand-in for the SendGrid v3 service: the endpoints the library in 002_PeltaZaCommonSendGrid calls.
+// Stand-in for the SendGrid v3 service: the endpoints the library in src/PeltaZa.Common.SendGrid calls.
 using System.Text;
 using System.Text.Json;
 using System.Text.Json.Nodes;
