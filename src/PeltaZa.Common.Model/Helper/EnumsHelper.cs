@@ -168,8 +168,7 @@ namespace PeltaZa.Common.Model.Helper {
             // First throws InvalidOperationException when ToString does not match a declared
             // member, which happens for unnamed numeric values or combined flags.
             var memInfo = type.DeclaredMembers.First(x => x.Name == enumVal.ToString());
-            var attributes = memInfo.GetCustomAttribute<T>();
-            return attributes;
+            return memInfo.GetCustomAttribute<T>();
         }
     }
 }

@@ -20,23 +20,23 @@ namespace PeltaZa.Common.Model.Helper {
         /// Defaults to a unique index when no type is given.
         /// </summary>
         public EFIndex AddIndex(Expression<Func<TParent, object>> navigationProperties, IndexType indexType = IndexType.IsUnique) {
-            EFIndex p = new EFIndex {
+            EFIndex index = new EFIndex {
                 Properties = GetPropNames(navigationProperties),
                 IndexType  = indexType
             };
-            Indexes.Add(p);
+            Indexes.Add(index);
 
-            return p;
+            return index;
         }
 
         public EFIndex AddUniqueIndex(Expression<Func<TParent, object>> navigationProperties) {
-            EFIndex p = new EFIndex {
+            EFIndex index = new EFIndex {
                 Properties = GetPropNames(navigationProperties),
                 IndexType  = IndexType.IsUnique
             };
-            Indexes.Add(p);
+            Indexes.Add(index);
 
-            return p;
+            return index;
         }
 
         /// <summary>

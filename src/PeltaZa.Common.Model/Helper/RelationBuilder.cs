@@ -129,8 +129,8 @@ namespace PeltaZa.Common.Model.Helper
         /// </summary>
         public KeyNavigationBuilder<TParent, TRelatedEntity> IsKeyOf<TRelatedEntity>(bool isMandatory = true) where TRelatedEntity : IAnyEntity
         {
-            var rr = isMandatory ? RelationType.Key : RelationType.ManyToMany;
-            var relation = new Relation(new List<PropertyLink>(), rr);
+            var relationType = isMandatory ? RelationType.Key : RelationType.ManyToMany;
+            var relation = new Relation(new List<PropertyLink>(), relationType);
             AddRelation<TRelatedEntity>(relation);
             return new KeyNavigationBuilder<TParent, TRelatedEntity>(this);
         }
@@ -140,8 +140,8 @@ namespace PeltaZa.Common.Model.Helper
         /// </summary>
         public KeyNavigationBuilder<TParent, TRelatedEntity> IsKeyOf<TRelatedEntity>(Expression<Func<TRelatedEntity, int?>> expression, bool isMandatory = true) where TRelatedEntity : IAnyEntity
         {
-            var rr = isMandatory ? RelationType.Key : RelationType.ManyToMany;
-            var relation = new Relation(new List<PropertyLink>(), rr);
+            var relationType = isMandatory ? RelationType.Key : RelationType.ManyToMany;
+            var relation = new Relation(new List<PropertyLink>(), relationType);
             AddRelation<TRelatedEntity>(relation);
             var builder = new KeyNavigationBuilder<TParent, TRelatedEntity>(this);
             return builder.AddPropertyComparison(parent => parent.Id, expression);
@@ -149,8 +149,8 @@ namespace PeltaZa.Common.Model.Helper
 
         public KeyNavigationBuilder<TParent, TRelatedEntity> IsKeyOf<TRelatedEntity>(Expression<Func<TRelatedEntity, int>> expression, bool isMandatory = true) where TRelatedEntity : IAnyEntity
         {
-            var rr = isMandatory ? RelationType.Key : RelationType.ManyToMany;
-            var relation = new Relation(new List<PropertyLink>(), rr);
+            var relationType = isMandatory ? RelationType.Key : RelationType.ManyToMany;
+            var relation = new Relation(new List<PropertyLink>(), relationType);
             AddRelation<TRelatedEntity>(relation);
             var builder = new KeyNavigationBuilder<TParent, TRelatedEntity>(this);
             return builder.AddPropertyComparison(parent => parent.Id, expression);

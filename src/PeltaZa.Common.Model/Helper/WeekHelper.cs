@@ -13,23 +13,23 @@ namespace PeltaZa.Common.Model.Helper
             var jan1 = new DateTime(year, 1, 1);
             // Moves to the Thursday of the week that contains 1 January. Sunday counts as 0, so it
             // moves forward 4 days.
-            var daysOffset = 4 - (int)jan1.DayOfWeek;
+            var daysOffset = DayOfWeek.Thursday - jan1.DayOfWeek;
 
-            var firstMonday = jan1.AddDays(daysOffset);
+            var firstThursday = jan1.AddDays(daysOffset);
 
             var cal = CultureInfo.CurrentCulture.Calendar;
             // If that Thursday is in week 1, adding weekOfYear weeks overshoots by one week.
             // Otherwise it is the last week of the previous year. For 2021 (1 January is a
             // Friday), the Thursday is 31 December 2020, week 53, so for week 1 the result is 31
             // December plus 7 days minus 3, which is Monday 4 January 2021.
-            var firstWeek = cal.GetWeekOfYear(firstMonday, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
+            var firstWeek = cal.GetWeekOfYear(firstThursday, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
 
             var weekNum = weekOfYear;
             if (firstWeek == 1)
             {
                 weekNum -= 1;
             }
-            var result = firstMonday.AddDays(weekNum * 7);
+            var result = firstThursday.AddDays(weekNum * 7);
             // Steps back from Thursday to Monday.
             return result.AddDays(-3);
         }
@@ -41,10 +41,10 @@ namespace PeltaZa.Common.Model.Helper
         /// </summary>
         public static int GetWeekOfYear(DateTime date)
         {
-            var currentDayOfWeek = (int)date.DayOfWeek;
+            var currentDayOfWeek = date.DayOfWeek;
 
             // Sunday ends the week, so it moves back 3 days. Monday moves forward 3 days.
-            var addDays = currentDayOfWeek == 0 ? 4 - currentDayOfWeek - 7 : 4 - currentDayOfWeek;
+            var addDays = currentDayOfWeek == DayOfWeek.Sunday ? DayOfWeek.Thursday - currentDayOfWeek - 7 : DayOfWeek.Thursday - currentDayOfWeek;
 
             date = date.AddDays(addDays);
 
@@ -60,7 +60,7 @@ namespace PeltaZa.Common.Model.Helper
         {
             // Keeps the date and Kind. Hour, minute, second or millisecond values out of range
             // throw ArgumentOutOfRangeException.
-            var retVal = new DateTime(
+            return new DateTime(
                 dateTime.Year,
                 dateTime.Month,
                 dateTime.Day,
@@ -70,7 +70,6 @@ namespace PeltaZa.Common.Model.Helper
                 milliseconds,
                 dateTime.Kind
             );
-            return retVal;
         }
     }
 }

@@ -1,6 +1,3 @@
-#if NETSTANDARD
-#endif
-
 namespace PeltaZa.Common.Model.Model
 {
     public enum MonthOfTheYear
