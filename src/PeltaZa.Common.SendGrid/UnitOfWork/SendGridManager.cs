@@ -13,23 +13,23 @@ namespace PeltaZa.Common.SendGrid.UnitOfWork
 
         protected HttpClient Client;
 
-        public IDomainAuthenticationService DomainAuthentication => (IDomainAuthenticationService)this.Service<IDomainAuthenticationService>();
+        public IDomainAuthenticationService DomainAuthentication => this.Service<IDomainAuthenticationService>();
 
-        public ILinkBrandingService LinkBranding => (ILinkBrandingService)this.Service<ILinkBrandingService>();
+        public ILinkBrandingService LinkBranding => this.Service<ILinkBrandingService>();
 
-        public IMailService Mail => (IMailService)this.Service<IMailService>();
+        public IMailService Mail => this.Service<IMailService>();
 
-        public ISubUserService SubUser => (ISubUserService)this.Service<ISubUserService>();
+        public ISubUserService SubUser => this.Service<ISubUserService>();
 
-        public IWebHookService WebHook => (IWebHookService)this.Service<IWebHookService>();
+        public IWebHookService WebHook => this.Service<IWebHookService>();
 
-        public IApiKeyService ApiKeyService => (IApiKeyService)this.Service<IApiKeyService>();
+        public IApiKeyService ApiKeyService => this.Service<IApiKeyService>();
 
-        public ICNameRecordService CNameRecordService => (ICNameRecordService)this.Service<ICNameRecordService>();
+        public ICNameRecordService CNameRecordService => this.Service<ICNameRecordService>();
 
-        public IWebHookSettingService WebHookSettingService => (IWebHookSettingService)this.Service<IWebHookSettingService>();
+        public IWebHookSettingService WebHookSettingService => this.Service<IWebHookSettingService>();
 
-        public IWebHookService WebHookService => (IWebHookService)this.Service<IWebHookService>();
+        public IWebHookService WebHookService => this.Service<IWebHookService>();
 
         public SendGridManager()
         {
@@ -52,16 +52,14 @@ namespace PeltaZa.Common.SendGrid.UnitOfWork
             var key = typeof(TService).Name;
             if (!Services.ContainsKey(key))
             {
-                var typeService = typeof(TService).Name;
-
                 // Renaming an implementation class or moving it out of this namespace makes its
                 // property return null instead of failing at build time.
-                var typeReq = Type.GetType("PeltaZa.Common.SendGrid.Services." + typeService.Substring(1) + ", PeltaZa.Common.SendGrid");
-                if (typeReq != null)
+                var serviceType = Type.GetType("PeltaZa.Common.SendGrid.Services." + key.Substring(1) + ", PeltaZa.Common.SendGrid");
+                if (serviceType != null)
                 {
                     // Every service gets the manager's single HttpClient, so implementations need
                     // a constructor taking exactly one HttpClient.
-                    Services.Add(key, Activator.CreateInstance(typeReq, Client));
+                    Services.Add(key, Activator.CreateInstance(serviceType, Client));
                 }
                 else
                 {
