@@ -76,12 +76,12 @@ namespace PeltaZa.Common.SendGrid.Services
                 {
                     try
                     {
-                        using (FileStream demoFile = File.OpenRead(Path.Combine(data.AttachmentPath, attachment.Path)))
+                        using (FileStream attachmentFile = File.OpenRead(Path.Combine(data.AttachmentPath, attachment.Path)))
                         {
                             if (string.IsNullOrEmpty(attachment.ContentId))
-                                await msg.AddAttachmentAsync(attachment.Path, demoFile);
+                                await msg.AddAttachmentAsync(attachment.Path, attachmentFile);
                             else
-                                await msg.AddAttachmentAsync(attachment.Path, demoFile, disposition: "inline", content_id: attachment.ContentId);
+                                await msg.AddAttachmentAsync(attachment.Path, attachmentFile, disposition: "inline", content_id: attachment.ContentId);
                         }
                     }
                     catch (Exception e)
@@ -200,13 +200,11 @@ namespace PeltaZa.Common.SendGrid.Services
         {
             var images = new List<string>();
             var regexImg = new Regex("<(img)\\b[^>]*>", RegexOptions.IgnoreCase); 
-            var matchesImgSrc = regexImg.Matches(htmlString);
+            var imageTags = regexImg.Matches(htmlString);
 
-            for (var index = 0; index < matchesImgSrc.Count; index++)
+            for (var index = 0; index < imageTags.Count; index++)
             {
-                var m = matchesImgSrc[index];
-                var href = m.Value;
-                images.Add(href);
+                images.Add(imageTags[index].Value);
             }
 
             return images;

@@ -104,7 +104,7 @@ namespace PeltaZa.Common.SendGrid.Services
 
         public virtual async Task<SendGridResult<TResponse>> PatchAsync<TResponse>(string endPoint, IQueryUrlParameter query, object content)
         {
-            var request = GetRequestMessage(new HttpMethod("PATCH"));
+            var request = GetRequestMessage(HttpMethod.Patch);
             request.RequestUri = new Uri(SendGridSettings.BaseUrl + endPoint + query?.ToQueryString());
             request.Content = new StringContent(JsonConvert.SerializeObject(content), Encoding.UTF8, "application/json");
 

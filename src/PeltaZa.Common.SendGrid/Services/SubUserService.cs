@@ -38,13 +38,13 @@ namespace PeltaZa.Common.SendGrid.Services
         /// </summary>
         public async Task<SendGridResult<List<SubUserListResponse>>> GetByUserNameAsync(string userName)
         {
-            var queryMail = new SubUserListRequest
+            var query = new SubUserListRequest
             {
                 Limit = 1,
                 Offset = 0,
                 UserName = userName
             };
-            return await GetAsync<List<SubUserListResponse>>(EndPoint, queryMail);
+            return await GetAsync<List<SubUserListResponse>>(EndPoint, query);
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace PeltaZa.Common.SendGrid.Services
         /// </summary>
         public async Task<SendGridResult<IpList>> UpdateIps(string subUserName, List<string> ips)
         {
-            var url = EndPoint + "/" + subUserName + "/" + "ips";
+            var url = EndPoint + "/" + subUserName + "/ips";
             return await PutAsync<IpList>(url, ips);
         }
 

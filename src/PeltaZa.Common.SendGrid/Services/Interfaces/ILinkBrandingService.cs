@@ -34,17 +34,17 @@ namespace PeltaZa.Common.SendGrid.Services.Interfaces
         /// <summary>
         /// Use this endpoint to delete a branded link.
         /// </summary>
-        /// <param name="domainId"></param>
+        /// <param name="brandLinkId"></param>
         /// <returns></returns>
-        Task<SendGridResult<string>> DeleteAsync(int domainId);
+        Task<SendGridResult<string>> DeleteAsync(int brandLinkId);
 
         /// <summary>
         /// Use this endpoint to change the default value of a link or to change an existing link.
         /// </summary>
-        /// <param name="domainId"></param>
+        /// <param name="brandLinkId"></param>
         /// <param name="linkBranding"></param>
         /// <returns></returns>
-        Task<SendGridResult<LinkBrandingCreateResponse>> UpdateAsync(int domainId, LinkBrandingUpdateRequest linkBranding);
+        Task<SendGridResult<LinkBrandingCreateResponse>> UpdateAsync(int brandLinkId, LinkBrandingUpdateRequest linkBranding);
 
         /// <summary>
         /// Use this endpoint to validate a link. A plus sign (+) is required to update the default link setting.
